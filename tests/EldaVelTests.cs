@@ -29,9 +29,10 @@ namespace EldaVel
         public void Log()
         {
             DebugUtil.processid = "t42";
-            DebugUtil.Log("some text");
+            string msg = "some text " + Guid.NewGuid();
+            DebugUtil.Log(msg);
             string log = AppDomain.CurrentDomain.BaseDirectory + DateTime.Now.ToString("yyyyMMdd") + ".log";
-            Assert.Contains("(t42) some text", File.ReadAllText(log));
+            Assert.Contains("(t42) " + msg, File.ReadAllText(log));
         }
     }
 }
