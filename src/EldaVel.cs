@@ -57,7 +57,7 @@ namespace EldaVel
         {
       
 
-            string str = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            string str = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             // Each day gets its own file, named like "20240105.log", appended to in the
             // application's base directory.
             string rogfile = DateTime.Now.ToString("yyyyMMdd") + ".log";
