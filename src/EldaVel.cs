@@ -60,7 +60,7 @@ namespace EldaVel
             string str = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             // Each day gets its own file, named like "20240105.log", appended to in the
             // application's base directory.
-            string rogfile = DateTime.Now.ToString("yyyyMMdd") + ".log";
+            string logFile = DateTime.Now.ToString("yyyyMMdd") + ".log";
             // A null msg logs as an empty message. The tag stays as "()" until processid is set.
             string tempMsg = str + " (" + processid + ") " + (msg ==null ? "" : msg.ToString() );
        
@@ -68,7 +68,7 @@ namespace EldaVel
 
 
             string directoryRoot = AppDomain.CurrentDomain.BaseDirectory;
-            FileStream fs = new FileStream(directoryRoot + rogfile, FileMode.Append, FileAccess.Write);
+            FileStream fs = new FileStream(directoryRoot + logFile, FileMode.Append, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs, Encoding.Default);
 
             //log파일 저장
