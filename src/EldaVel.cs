@@ -17,8 +17,7 @@ namespace EldaVel
             // With no backslash, LastIndexOf gives -1, so Substring(0) returns the whole string.
             // Only backslashes split the path, so "a/b.txt" comes back unchanged.
             int rindex = file.LastIndexOf("\\");
-            String fname = file.Substring(rindex + 1 );
-            return fname;
+            return file.Substring(rindex + 1 );
         }
         public static String GetExt(String path)
         {
